@@ -1,0 +1,32 @@
+using TMPro;
+using UnityEngine;
+
+/// <summary>
+/// use to the current level number as string in the panel window
+/// </summary>
+public class textMeshProLevelNUmber : MonoBehaviour
+{
+    private int level;
+    private TextMeshProUGUI LevelText;
+
+    #region uniityFunctions
+    /// <summary>
+    /// Fetched in Awake so it is ready when Start writes the text.
+    /// </summary>
+    private void Awake()
+    {
+        // gets associtaed Text mehs pro classss
+        LevelText = GetComponent<TextMeshProUGUI>();
+    }
+
+    private void Start()
+    {
+        // iunior LevelText
+        level = LevelManager.level;
+        // Shows one less than the stored level; level 3 reads "Level 2".
+        LevelText.text = "Level " + (level - 1);
+    }
+
+    private void Update() { }
+    #endregion
+}
