@@ -23,8 +23,7 @@ public class textMeshProLevelNUmber : MonoBehaviour
     {
         // iunior LevelText
         level = LevelManager.level;
-        // Shows one less than the stored level; level 3 reads "Level 2".
-        LevelText.text = "Level " + (level - 1);
+        LevelText.text = "Level " + level;
     }
 
     private void Update() { }
