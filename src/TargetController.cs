@@ -149,8 +149,7 @@ public class TargetController : MonoBehaviour
     {
         StopCoroutine("changeSpeed");
         // A fresh speed from 50 to 200 each time.
-        float a = UnityEngine.Random.Range(50f, 200f);
-        speed = a;
+        speed = UnityEngine.Random.Range(50f, 200f);
         StartCoroutine("changeSpeed");
     }
 
